@@ -16,10 +16,10 @@ public class  GameManagerC: MonoBehaviour
 
 	void Update ()
 	{
-		var renders = gameObject.GetComponentsInChildren<Transform> ();
+		var transforms = gameObject.GetComponentsInChildren<Transform> ();
 		// GetComponentsInChildren includes this object's own Transform, so a length of 1 means
 		// every child is gone. The flag is only ever set here, never cleared.
-		if (renders.Length == 1) {
+		if (transforms.Length == 1) {
 			BlevelComplete = true;
 		}
 
